@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Shared static clock state. TicTacBum rebuilds CurrentTime every frame from TotalTime and the
-/// seconds since TimeStarted.
+/// Shared static clock state. Until time out, TicTacBum rebuilds CurrentTime every frame from
+/// TotalTime and the seconds since TimeStarted.
 /// </summary>
 public class SuperChronos {
 	

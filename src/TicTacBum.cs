@@ -80,6 +80,7 @@ public class TicTacBum : MonoBehaviour {
 		//Comparar si el tiempo llego a 0.
 		if (Min <= 0 && Sec <= 0) {
 			Times.text = "00:00:00";
+			isStarted = false;
 			print ("Llega a 00:00:00");
 			SuperChronos.CastTimeOut();
 		}

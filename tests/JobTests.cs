@@ -152,7 +152,7 @@ public class JobTests : IDisposable {
         host.Run("wait:2");
         SuperChronos.OnTimeOut -= count;
         Assert.Equal("00:00:00", host.Clock.Times.text);
-        Assert.True(timeOuts > 0);
+        Assert.Equal(1, timeOuts);
     }
 
     [Fact]
