@@ -90,8 +90,7 @@ public class TicTacBum : MonoBehaviour {
 	/// Adds to TotalTime in either mode. The label rounds, so 4.6 shows "+5".
 	/// </summary>
 	void SumTime (float t) {
-		float f = t;
-		SuperChronos.TotalTime += f;
-		StartCoroutine(ShowTagAndParpading("+"+Convert.ToInt32(f).ToString()));
+		SuperChronos.TotalTime += t;
+		StartCoroutine(ShowTagAndParpading("+"+Convert.ToInt32(t).ToString()));
 	}
 }
