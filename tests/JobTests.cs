@@ -96,7 +96,10 @@ public class JobTests : IDisposable {
 
     [Fact]
     public void RaceListsFollowTheLevelOrAreShuffled() {
-        foreach (var (level, races) in new[] { (0, new[] { "1" }), (2, new[] { "1", "2" }), (9, new[] { "1", "2", "3", "4" }) }) {
+        foreach (var (level, races) in new[] {
+            (0, new[] { Constants.Scenes.Race1 }),
+            (2, new[] { Constants.Scenes.Race1, Constants.Scenes.Race2 }),
+            (9, new[] { Constants.Scenes.Race1, Constants.Scenes.Race2, Constants.Scenes.Race3, Constants.Scenes.Race4 }) }) {
             PlayerPrefs.SetInt(Constants.PlayerData.Level, level);
             Controller_Career.instance.SetRaces();
             Assert.Equal(races, Controller_Career.instance.Races);
