@@ -13,7 +13,7 @@ public class TicTacBum : MonoBehaviour {
 	/// <summary>
 	/// Blinks the label four times, 0.2 s each.
 	/// </summary>
-	IEnumerator ShowTagAndParpading (string tag) {
+	IEnumerator ShowTagAndBlink (string tag) {
 		for (int i = 0; i <= 3; i++) {
 			plus.SetActive(true);
 			plus.GetComponent<Text>().text = tag;
@@ -91,6 +91,6 @@ public class TicTacBum : MonoBehaviour {
 	/// </summary>
 	void SumTime (float t) {
 		SuperChronos.TotalTime += t;
-		StartCoroutine(ShowTagAndParpading("+"+Convert.ToInt32(t).ToString()));
+		StartCoroutine(ShowTagAndBlink("+"+Convert.ToInt32(t).ToString()));
 	}
 }

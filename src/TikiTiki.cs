@@ -12,7 +12,7 @@ public class TikiTiki : MonoBehaviour {
 	/// Setting true starts the shake only when no shake coroutine is running, so repeated off-track
 	/// frames never stack coroutines.
 	/// </summary>
-	bool isOut { get {return isOutR;} set {isOutR = value; if (isOutR && !isWorking) StartCoroutine(CameraTinTin());}}
+	bool isOut { get {return isOutR;} set {isOutR = value; if (isOutR && !isWorking) StartCoroutine(ShakeCamera());}}
 	bool isOutR;
 	bool isWorking;
 
@@ -31,7 +31,7 @@ public class TikiTiki : MonoBehaviour {
 			isOut = false;
 	}
 
-	IEnumerator CameraTinTin () {
+	IEnumerator ShakeCamera () {
 		isWorking = true;
 		yield return new WaitForEndOfFrame();
 		while (isOut) {

@@ -11,13 +11,13 @@ public class WaitToDo : MonoBehaviour {
 	/// <summary>
 	/// After time seconds, sets go active to to, then deactivates itself.
 	/// </summary>
-	IEnumerator WaitBitch () {
+	IEnumerator WaitThenSetActive () {
 		yield return new WaitForSeconds(time);
 		go.SetActive(to);
 		this.gameObject.SetActive(false);
 	}
 
 	void Start () {
-		StartCoroutine(WaitBitch());
+		StartCoroutine(WaitThenSetActive());
 	}
 }
